@@ -69,11 +69,11 @@ namespace MIBERA.Tests {
 
         [Fact]
         public void RequestIsMailedToTheApprover() {
-            int before = smtp.Mails().Length;
+            string[] before = smtp.Mails();
             Submit(Form);
             string[] mails = smtp.Mails();
-            Assert.Equal(before + 1, mails.Length);
-            string mail = File.ReadAllText(mails.OrderBy(File.GetLastWriteTimeUtc).Last());
+            Assert.Equal(before.Length + 1, mails.Length);
+            string mail = File.ReadAllText(mails.Except(before).Single());
             Assert.Contains("To: \"Jane Doe\" <j.doe@company.example>", mail);
             Assert.Contains("X-RcptTo: j.doe@company.example", mail);
             Assert.Contains("Subject: MyWorkflow: request for approval by JDOE", mail);

@@ -12,10 +12,7 @@ namespace MIBERA.Workflow.Activities {
         public string UserName { get; set; }
 
         protected override ActivityExecutionStatus Execute(ActivityExecutionContext executionContext) {
-            Activity workflow = this;
-            while (workflow.Parent != null) {
-                workflow = workflow.Parent;
-            }
+            Activity workflow = ActivityTree.Workflow(this);
             StringBuilder body = new StringBuilder();
             foreach (DependencyProperty property in DependencyProperty.FromType(workflow.GetType())) {
                 body.AppendLine(property.Name + ": " + workflow.GetValue(property));

@@ -13,10 +13,7 @@ namespace MIBERA.Workflow.Activities {
 
         protected override ActivityExecutionStatus Execute(ActivityExecutionContext executionContext) {
             NameValueCollection form = executionContext.GetService<NameValueCollection>();
-            Activity workflow = this;
-            while (workflow.Parent != null) {
-                workflow = workflow.Parent;
-            }
+            Activity workflow = ActivityTree.Workflow(this);
             foreach (Parameter parameter in this.DynamicProperties) {
                 DependencyProperty property = DependencyProperty.FromName(parameter.Name, workflow.GetType());
                 workflow.SetValue(property, form[parameter.Name] ?? parameter.Value);
