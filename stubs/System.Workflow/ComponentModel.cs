@@ -62,7 +62,7 @@ namespace System.Workflow.ComponentModel
         }
     }
 
-    public enum ActivityExecutionStatus { Closed = 6 }
+    public enum ActivityExecutionStatus { Closed }
 
     public class Activity : DependencyObject
     {
